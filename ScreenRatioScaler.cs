@@ -18,7 +18,7 @@ public class ScreenRatioScaler : MonoBehaviour
 	{
 		// Width over height; a 16:9 landscape screen gives about 1.78, so y scales to 0.178 with
 		// the default 0.1.
-		widthHeightRatio = (float)Screen.width/ (float) Screen.height;
+		widthHeightRatio = (float)Screen.width / Screen.height;
 		
 		// Only y follows the ratio; x stays fixed so the object keeps its look across aspects.
 		myTrans.localScale = new Vector3(scaleOnRatio1.x, widthHeightRatio*scaleOnRatio1.y, 1);

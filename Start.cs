@@ -24,15 +24,12 @@ public class START : MonoBehaviour {
 	// Update is called once per frame
 	void Update () {
 
-        bool s;
-        s= true;
-
         // Shows or hides the button texture
-        if (ShowGUI==s)  guiTexture.enabled = true;
+        if (ShowGUI)  guiTexture.enabled = true;
         else guiTexture.enabled = false; 
 
         // Detect if there is a touch
-        if (ShowGUI==s) if (Input.touchCount > 0) // On Touch
+        if (ShowGUI) if (Input.touchCount > 0) // On Touch
         {
             // Every touch that begins on the button this frame runs the block, so two fingers play
             // the sound twice.

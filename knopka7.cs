@@ -25,8 +25,7 @@ public class knopka7 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (knopka7.ShowGUI == flag)
+		if (knopka7.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -34,7 +33,7 @@ public class knopka7 : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if (knopka7.ShowGUI == flag && Input.touchCount > 0)
+		if (knopka7.ShowGUI && Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{

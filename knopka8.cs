@@ -25,8 +25,7 @@ public class knopka8 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (knopka8.ShowGUI == flag)
+		if (knopka8.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -34,7 +33,7 @@ public class knopka8 : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if (knopka8.ShowGUI == flag && Input.touchCount > 0)
+		if (knopka8.ShowGUI && Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{

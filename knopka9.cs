@@ -25,8 +25,7 @@ public class knopka9 : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (knopka9.ShowGUI == flag)
+		if (knopka9.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -34,7 +33,7 @@ public class knopka9 : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if (knopka9.ShowGUI == flag && Input.touchCount > 0)
+		if (knopka9.ShowGUI && Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{

@@ -17,8 +17,7 @@ public class more : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (more.ShowGUI == flag)
+		if (more.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -26,7 +25,7 @@ public class more : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if (more.ShowGUI == flag && Input.touchCount > 0)
+		if (more.ShowGUI && Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{

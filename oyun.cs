@@ -17,8 +17,7 @@ public class oyun : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (oyun.ShowGUI == flag)
+		if (oyun.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -26,7 +25,7 @@ public class oyun : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if (oyun.ShowGUI == flag && Input.touchCount > 0)
+		if (oyun.ShowGUI && Input.touchCount > 0)
 		{
 			// This runs every frame in which any touch is down, wherever it is.
 			benzinsaygac.benzin += 50;

@@ -17,8 +17,7 @@ public class reklam : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (reklam.ShowGUI == flag)
+		if (reklam.ShowGUI)
 		{
 			this.guiTexture.enabled = true;
 		}
@@ -26,7 +25,7 @@ public class reklam : MonoBehaviour
 		{
 			this.guiTexture.enabled = false;
 		}
-		if (reklam.ShowGUI == flag && Input.touchCount > 0)
+		if (reklam.ShowGUI && Input.touchCount > 0)
 		{
 			for (int i = 0; i < Input.touchCount; i++)
 			{
