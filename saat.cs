@@ -17,11 +17,11 @@ public class saat : MonoBehaviour
 	public virtual void Update()
 	{
 		san -= Time.deltaTime;
-		if (!(san <= 0))
+		if (san > 0)
 		{
 			this.guiText.text = san.ToString("F0");
 		}
-		if (!(san > 0))
+		if (san <= 0)
 		{
 			Application.LoadLevel("ugursuz");
 		}
