@@ -5,7 +5,7 @@ public class BannerAdCycler : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		StartApp.StartAppWrapper.loadAd();
-		StartCoroutine (men());
+		StartCoroutine (CycleAds());
 	}
 
 	// Update is called once per frame
@@ -13,7 +13,7 @@ public class BannerAdCycler : MonoBehaviour {
 		
 	}
 
-	IEnumerator men()
+	IEnumerator CycleAds()
 	{
 
 		// Each pass lasts three seconds, so the loop ends after 1001 passes.

@@ -5,7 +5,7 @@ public class BannerRepeater : MonoBehaviour {
 	// Use this for initialization
 	void Start () {
 		StartApp.StartAppWrapper.loadAd();
-		StartCoroutine (men());
+		StartCoroutine (RepeatBanner());
 	}
 	
 	// Update is called once per frame
@@ -13,7 +13,7 @@ public class BannerRepeater : MonoBehaviour {
 	
 	}
 	
-	IEnumerator men()
+	IEnumerator RepeatBanner()
 	{
 
 		// Each pass shows a top banner for one second, so the loop runs roughly a million seconds.

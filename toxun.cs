@@ -15,11 +15,11 @@ public class toxun : MonoBehaviour {
 	void Update () {
 
 	}
-	void OnCollisionEnter(Collision myTrigger)
+	void OnCollisionEnter(Collision collision)
 	{	
 		// The texture is shown only for this object, but any collision still shows an ad and
 		// reloads.
-		if (myTrigger.gameObject.name == "Nose Sphere")
+		if (collision.gameObject.name == "Nose Sphere")
 		{	
 			sekil.enabled = true;
 		}
