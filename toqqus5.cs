@@ -36,7 +36,7 @@ public class toqqus5 : UnityEngine.MonoBehaviour
         }
     }
 
-    public toqqus5() : base()
+    public toqqus5()
     {
         say = 1;
     }

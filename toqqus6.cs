@@ -36,7 +36,7 @@ public class toqqus6 : UnityEngine.MonoBehaviour
         }
     }
 
-    public toqqus6() : base()
+    public toqqus6()
     {
         say = 1;
     }

@@ -36,7 +36,7 @@ public class toqqus7 : UnityEngine.MonoBehaviour
         }
     }
 
-    public toqqus7() : base()
+    public toqqus7()
     {
         say = 1;
     }

@@ -36,7 +36,7 @@ public class toqqus8 : UnityEngine.MonoBehaviour
         }
     }
 
-    public toqqus8() : base()
+    public toqqus8()
     {
         say = 1;
     }

@@ -36,7 +36,7 @@ public class toqqus9 : UnityEngine.MonoBehaviour
         }
     }
 
-    public toqqus9() : base()
+    public toqqus9()
     {
         say = 1;
     }
