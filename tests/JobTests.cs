@@ -4,12 +4,12 @@ using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// One test a job of ../shared/jobs.md, numbered as there.
+/// One test for each thing the scripts do for the player.
 /// </summary>
 public class JobTests : Scene
 {
 	[Fact]
-	public void Job1_StartButtonResetsTimeThenATouchOnItPlaysSesAndShowsYaz()
+	public void StartButtonResetsTimeThenATouchOnItPlaysSesAndShowsYaz()
 	{
 		START start = Button("start").AddComponent<START>();
 		start.reklam = new GameObject("reklam");
@@ -32,7 +32,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job2_LevelButtonShowsFPlaysSesAndLoadsItsLevel()
+	public void LevelButtonShowsFPlaysSesAndLoadsItsLevel()
 	{
 		knopka7 button = Button("level 6").AddComponent<knopka7>();
 		button.f = new GameObject("f").AddComponent<GUIText>();
@@ -48,7 +48,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job3_StoreButtonsOpenEachTheirOwnAddress()
+	public void StoreButtonsOpenEachTheirOwnAddress()
 	{
 		Button("more").AddComponent<more>();
 		GameObject reklamButton = Button("reklam");
@@ -65,7 +65,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job4_MenuShowsAnAdAtStartAndOnDasAnotherBeforeTheMainMenu()
+	public void MenuShowsAnAdAtStartAndOnDasAnotherBeforeTheMainMenu()
 	{
 		menu script = new GameObject("menu").AddComponent<menu>();
 		script.das = Button("das").GetComponent<GUITexture>();
@@ -81,7 +81,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job5_FuelButtonAddsFiftyEachFrameWithATouchAndFiftyMoreOnAPress()
+	public void FuelButtonAddsFiftyEachFrameWithATouchAndFiftyMoreOnAPress()
 	{
 		Button("fuel").AddComponent<oyun>();
 
@@ -93,7 +93,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job6_TimerCountsDownAndDrainsFuelInItsFiveWindowsOnly()
+	public void TimerCountsDownAndDrainsFuelInItsFiveWindowsOnly()
 	{
 		GameObject timer = new GameObject("timer");
 		GUIText text = timer.AddComponent<GUIText>();
@@ -111,7 +111,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job7_CountdownShowsSecondsLeftAndLoadsUgursuzOnlyAtZero()
+	public void CountdownShowsSecondsLeftAndLoadsUgursuzOnlyAtZero()
 	{
 		GameObject clock = new GameObject("clock");
 		GUIText text = clock.AddComponent<GUIText>();
@@ -126,7 +126,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job8_GoldPickupPlaysItsSoundAndIsDestroyedByTheNose()
+	public void GoldPickupPlaysItsSoundAndIsDestroyedByTheNose()
 	{
 		qizil gold = new GameObject("gold").AddComponent<qizil>();
 		gold.collectSound = new AudioClip();
@@ -139,7 +139,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job9_LevelFinishSavesTheLevelShowsThePanelsAndFreezesAfterThreeSeconds()
+	public void LevelFinishSavesTheLevelShowsThePanelsAndFreezesAfterThreeSeconds()
 	{
 		GameObject finish = new GameObject("finish");
 		toqqus script = finish.AddComponent<toqqus>();
@@ -172,7 +172,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job10_ObstacleShowsQamPlaysMusiqiThenFreezesAndReloadsTheLevel()
+	public void ObstacleShowsQamPlaysMusiqiThenFreezesAndReloadsTheLevel()
 	{
 		Application.LoadLevel("OceanIndie3");
 		toq obstacle = new GameObject("obstacle").AddComponent<toq>();
@@ -198,7 +198,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job11_CrashShowsSekilAndAnAdAndReloadsOceanIndie()
+	public void CrashShowsSekilAndAnAdAndReloadsOceanIndie()
 	{
 		toxun crash = new GameObject("ground").AddComponent<toxun>();
 		crash.sekil = new GameObject("sekil").AddComponent<GUITexture>();
@@ -217,7 +217,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job12_BannerCyclerShowsA3DBannerEachPassAndAFullScreenAdAfterPassEight()
+	public void BannerCyclerShowsA3DBannerEachPassAndAFullScreenAdAfterPassEight()
 	{
 		new GameObject("ads").AddComponent<BannerAdCycler>();
 
@@ -238,7 +238,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job13_BannerRepeaterKeepsOneStandardBannerUpEverySecond()
+	public void BannerRepeaterKeepsOneStandardBannerUpEverySecond()
 	{
 		new GameObject("ads").AddComponent<BannerRepeater>();
 
@@ -252,19 +252,19 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void Job14_ScalerStretchesYByTheScreenRatio()
+	public void ScalerStretchesYByTheScreenRatio()
 	{
 		ScreenRatioScaler scaler = new GameObject("panel").AddComponent<ScreenRatioScaler>();
 		scaler.scaleOnRatio1 = new Vector2(0.2f, 0.3f);
 
 		Engine.Frame(1);
 		Assert.Equal(0.2f, scaler.transform.localScale.x);
-		Assert.Equal(0.3f * 800 / 480, scaler.transform.localScale.y, 5);
+		Assert.Equal(0.3f * Screen.width / Screen.height, scaler.transform.localScale.y, 5);
 		Assert.Equal(1, scaler.transform.localScale.z);
 	}
 
 	[Fact]
-	public void Job15_TapFacesTheTargetAndThrowsWithoutOne()
+	public void TapFacesTheTargetAndThrowsWithoutOne()
 	{
 		tap looker = new GameObject("looker").AddComponent<tap>();
 		GameObject target = new GameObject("target");
