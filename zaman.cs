@@ -7,6 +7,7 @@ public class zaman : UnityEngine.MonoBehaviour
 
     public virtual void Update()
     {
+        float last = timer;
         timer -= UnityEngine.Time.deltaTime;
         if (timer > 0)
         {
@@ -14,29 +15,28 @@ public class zaman : UnityEngine.MonoBehaviour
             guiText.text = timer.ToString("F0");
         }
 
-        // This runs on every frame inside each 0.6-second window, not once, so the total drop
-        // varies with frame rate.
-        if (timer <= 580.6f && timer >= 580)
+        // Each 0.6-second window takes 1 once, on the frame that the timer falls into it.
+        if (last > 580.6f && timer <= 580.6f && timer >= 580)
         {
             benzinsaygac.benzin--;
         }
 
-        if (timer <= 480.6f && timer >= 480)
+        if (last > 480.6f && timer <= 480.6f && timer >= 480)
         {
             benzinsaygac.benzin--;
         }
 
-        if (timer <= 380.6f && timer >= 380)
+        if (last > 380.6f && timer <= 380.6f && timer >= 380)
         {
             benzinsaygac.benzin--;
         }
 
-        if (timer <= 280.6f && timer >= 280)
+        if (last > 280.6f && timer <= 280.6f && timer >= 280)
         {
             benzinsaygac.benzin--;
         }
 
-        if (timer <= 180.6f && timer >= 180)
+        if (last > 180.6f && timer <= 180.6f && timer >= 180)
         {
             benzinsaygac.benzin--;
         }
