@@ -27,11 +27,14 @@ public class oyun : MonoBehaviour
 		}
 		if (oyun.ShowGUI && Input.touchCount > 0)
 		{
-			// This runs every frame in which any touch is down, wherever it is.
-			benzinsaygac.benzin += 50;
 			for (int i = 0; i < Input.touchCount; i++)
 			{
 				Touch touch = Input.GetTouch(i);
+				if (this.guiTexture.HitTest(touch.position))
+				{
+					// Each frame that a finger is held on the texture adds 50.
+					benzinsaygac.benzin += 50;
+				}
 				if (touch.phase == TouchPhase.Began && this.guiTexture.HitTest(touch.position))
 				{
 					this.guiTexture.enabled = true;

@@ -81,7 +81,7 @@ public class JobTests : Scene
 	}
 
 	[Fact]
-	public void FuelButtonAddsFiftyEachFrameWithATouchAndFiftyMoreOnAPress()
+	public void FuelButtonAddsFiftyEachFrameHeldOnItAndFiftyMoreOnAPress()
 	{
 		Button("fuel").AddComponent<oyun>();
 
@@ -89,6 +89,9 @@ public class JobTests : Scene
 		Assert.Equal(100, benzinsaygac.benzin);
 
 		Engine.Frame(1, Finger(TouchPhase.Moved, 10, 10));
+		Assert.Equal(100, benzinsaygac.benzin);
+
+		Engine.Frame(1, Finger(TouchPhase.Stationary, 400, 240));
 		Assert.Equal(150, benzinsaygac.benzin);
 	}
 
@@ -101,12 +104,12 @@ public class JobTests : Scene
 
 		Engine.Frame(0.125f);
 		Assert.Equal("600", text.text);
-		// Down to 0 in eighths of a second: five frames (x.5 to x.0, not x.625) in each window.
+		// Down to 0 in eighths of a second: five frames (x.5 to x.0) in each window, 1 taken once.
 		for (int frame = 1; frame < 4800; frame++)
 		{
 			Engine.Frame(0.125f);
 		}
-		Assert.Equal(-25, benzinsaygac.benzin);
+		Assert.Equal(-5, benzinsaygac.benzin);
 		Assert.Equal("0", text.text);
 	}
 
